@@ -498,9 +498,9 @@ namespace EasyXviD
 				icmd = icmd + "-AIF=[" + input + "] -IA=5 -FO=0 -TN=1 -OM=1 -DRC=2 -DSD=1 -OF=";
 				icmd = icmd + "[" + tdir + ifile + "-XviD] -AT=[" + cdir;
 				if (avstemplate == 0) {
-					icmd = icmd + "\\tools\\video\\dgindex\\EasyXviD-Audio.avs]";
+					icmd = icmd + "//tools//video//dgindex//EasyXviD-Audio.avs]";
 				} else {
-					icmd = icmd + "\\tools\\video\\dgindex\\EasyXviD-AC3Audio.avs]";
+					icmd = icmd + "//tools//video//dgindex//EasyXviD-AC3Audio.avs]";
 					avstemplate = 0;
 				}
 				icmd = icmd + " -MINIMIZE -EXIT";

@@ -964,6 +964,7 @@ namespace EasyXviD
 			this.txt_cropr.Name = "txt_cropr";
 			this.txt_cropr.Size = new System.Drawing.Size(42, 20);
 			this.txt_cropr.TabIndex = 28;
+			this.txt_cropr.ValueChanged += new System.EventHandler(this.txt_height_ValueChanged);
 			// 
 			// txt_cropu
 			// 
@@ -971,6 +972,7 @@ namespace EasyXviD
 			this.txt_cropu.Name = "txt_cropu";
 			this.txt_cropu.Size = new System.Drawing.Size(42, 20);
 			this.txt_cropu.TabIndex = 26;
+			this.txt_cropu.ValueChanged += new System.EventHandler(this.txt_height_ValueChanged);
 			// 
 			// txt_cropd
 			// 
@@ -978,6 +980,7 @@ namespace EasyXviD
 			this.txt_cropd.Name = "txt_cropd";
 			this.txt_cropd.Size = new System.Drawing.Size(42, 20);
 			this.txt_cropd.TabIndex = 27;
+			this.txt_cropd.ValueChanged += new System.EventHandler(this.txt_height_ValueChanged);
 			// 
 			// label11
 			// 
@@ -1003,6 +1006,7 @@ namespace EasyXviD
 			this.txt_cropl.Name = "txt_cropl";
 			this.txt_cropl.Size = new System.Drawing.Size(42, 20);
 			this.txt_cropl.TabIndex = 25;
+			this.txt_cropl.ValueChanged += new System.EventHandler(this.txt_height_ValueChanged);
 			// 
 			// croppanel
 			// 
@@ -1207,6 +1211,7 @@ namespace EasyXviD
 			this.bt_prof_load.TabIndex = 2;
 			this.bt_prof_load.Text = "Load";
 			this.bt_prof_load.UseVisualStyleBackColor = true;
+			this.bt_prof_load.Click += new System.EventHandler(this.bt_prof_load_Click);
 			// 
 			// bt_prof_save
 			// 
@@ -1216,6 +1221,7 @@ namespace EasyXviD
 			this.bt_prof_save.TabIndex = 1;
 			this.bt_prof_save.Text = "Save";
 			this.bt_prof_save.UseVisualStyleBackColor = true;
+			this.bt_prof_save.Click += new System.EventHandler(this.bt_prof_save_Click);
 			// 
 			// txt_profile
 			// 

@@ -350,12 +350,12 @@ namespace EasyXviD
         }
         public void createaudioavs()
         {
-            using (StreamWriter writer = new StreamWriter(cdir + "\\tools\\Video\\DGIndex\\EasyXviD-AC3Audio.avs"))
+            using (StreamWriter writer = new StreamWriter(cdir + "//tools//video//dgindex//EasyXviD-AC3Audio.avs"))
             {
                 writer.WriteLine("LoadPlugin(\"" + cdir + "\\tools\\plugins\\NicAudio.dll\")");
                 writer.WriteLine("NicAC3Source(\"__aud__\",2).Normalize()");
             }
-            using (StreamWriter writer = new StreamWriter(cdir + "\\tools\\Video\\DGIndex\\EasyXviD-Audio.avs"))
+            using (StreamWriter writer = new StreamWriter(cdir + "//tools//video//dgindex//EasyXviD-Audio.avs"))
             {
                 writer.WriteLine("DirectShowSource(\"__aud__\",audio=true)");
             }
@@ -391,7 +391,7 @@ namespace EasyXviD
                     acodec[loop1] = i.Get(StreamKind.Audio, (uint)loop1, "Codec");
                     if (loop1 == 0)
                     {
-                        source_abitrate = (stringtoint(i.Get(StreamKind.Audio, (uint)loop1, "Bitrate"), 0) / 1000);
+                        source_abitrate = (stringtoint(i.Get(StreamKind.Audio, (uint)loop1, "BitRate"), 0) / 1000);
                         audiotracks.Items.Add("Track " + (loop1 + 1) + " - " + acodec[loop1] + " - " + source_abitrate + " Kbps", true);
                         if (acodec[loop1] == "AC3" && index == 2) acodec[loop1] = "AC3 ";
                     }
