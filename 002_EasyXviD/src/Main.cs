@@ -54,14 +54,14 @@ namespace EasyXviD
 						VideoEncProc.Close();
 					}
 					if (cancelled == 0) {
-						if (txt_mode.SelectedIndex == 0 && mux && cancelled == 0) {
+						if (txt_mode.SelectedIndex != 1 && mux && cancelled == 0) {
 							log.Text = log.Text + "\n" + DateTime.Now + " - Multiplexing Audio and Video.. Please Wait..";
 							Process VideoMuxProc = new Process();
 							if (rad_avi.Checked) {
-								VideoMuxProc.StartInfo.FileName = "\"" + cdir + "\\tools\\VDub\\EasyXviD-VDub.exe\"";
+								VideoMuxProc.StartInfo.FileName = cdir + "\\tools\\VDub\\EasyXviD-VDub.exe";
 								VideoMuxProc.StartInfo.Arguments = "/s\"" + tdir + "Mux.vcf\" /x";
 							} else {
-								VideoMuxProc.StartInfo.FileName = "\"" + cdir + "\\tools\\EasyXviD-MP4Box.exe\"";
+								VideoMuxProc.StartInfo.FileName = cdir + "\\tools\\EasyXviD-MP4Box.exe";
 								VideoMuxProc.StartInfo.Arguments = mcmd;
 							}
 							VideoMuxProc.StartInfo.UseShellExecute = false;
@@ -158,10 +158,10 @@ namespace EasyXviD
 						log.Text = log.Text + "\n" + DateTime.Now + " - Multiplexing Audio and Video.. Please Wait..";
 						Process VideoMuxProc = new Process();
 						if (rad_avi.Checked) {
-							VideoMuxProc.StartInfo.FileName = "\"" + cdir + "\\tools\\VDub\\EasyXviD-VDub.exe\"";
+							VideoMuxProc.StartInfo.FileName = cdir + "\\tools\\VDub\\EasyXviD-VDub.exe";
 							VideoMuxProc.StartInfo.Arguments = "/s\"" + tdir + "Mux.vcf\" /x";
 						} else {
-							VideoMuxProc.StartInfo.FileName = "\"" + cdir + "\\tools\\EasyXviD-MP4Box.exe\"";
+							VideoMuxProc.StartInfo.FileName = cdir + "\\tools\\EasyXviD-MP4Box.exe";
 							VideoMuxProc.StartInfo.Arguments = mcmd;
 						}
 						VideoMuxProc.StartInfo.UseShellExecute = false;

@@ -929,7 +929,7 @@ namespace EasyXviD
         public void rundgindex()
         {
             Process DGindex = new Process();
-            DGindex.StartInfo.FileName = "\"" + cdir + "\\tools\\video\\dgindex\\EasyXviD-DGIndex.exe\"";
+            DGindex.StartInfo.FileName = cdir + "\\tools\\video\\dgindex\\EasyXviD-DGIndex.exe";
             DGindex.StartInfo.CreateNoWindow = false;
             DGindex.StartInfo.UseShellExecute = false;
             DGindex.StartInfo.Arguments = icmd;
