@@ -9,8 +9,8 @@ public class AudioHostTests
     static int audiohost(string arguments, Stream wav, out string messages)
     {
         Process p = new Process();
-        p.StartInfo.FileName = "mono";
-        p.StartInfo.Arguments = "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tools/audio/AudioHost.exe") + "\" " + arguments;
+        p.StartInfo.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tools/audio/AudioHost.exe");
+        p.StartInfo.Arguments = arguments;
         p.StartInfo.UseShellExecute = false;
         p.StartInfo.RedirectStandardOutput = true;
         p.StartInfo.RedirectStandardError = true;

@@ -133,15 +133,13 @@ public class EncodeTests
             File.WriteAllText(w.get<string>("vavs"), w.get<RichTextBox>("vscript").Text);
             Thread video = new Thread(delegate () { w.call("videoenc"); });
             video.Start();
-            for (int i = 0; i < 100 && !running(input + "\0-map"); i++)
-                Thread.Sleep(100);
-            Assert.True(running(input + "\0-map"));
+            Assert.True(Window.until(delegate { return Process.GetProcessesByName("EasyXviD-RawEnc").Length > 0 && running(input + "\0-map"); }, 10));
             w.get<Button>("bt_addjob").Text = "Cancel";
             Window.answer(delegate { w.click("bt_addjob_Click"); });
-            video.Join();
-            Thread.Sleep(500);
+            Thread.Sleep(300);
             Assert.Empty(Process.GetProcessesByName("EasyXviD-RawEnc"));
             Assert.False(running(input));
+            Assert.True(Window.until(delegate { return !video.IsAlive; }, 60));
             Assert.Contains("Encoding Cancelled by the User", w.get<RichTextBox>("log").Text);
             Assert.Equal("Encoding Cancelled.", w.get<Label>("label_enc").Text);
         }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using EasyXviD;
 
@@ -43,11 +44,23 @@ public class Window : IDisposable
         call(handler, form, EventArgs.Empty);
     }
 
+    // Handles the window's messages until done, for at most the given seconds; gives done.
+    public static bool until(Func<bool> done, double seconds)
+    {
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        while (!done() && DateTime.Now < end)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+        return done();
+    }
+
     // Runs action; every dialog or message box it opens is answered with its default button. Gives their titles.
     public static List<string> answer(Action action)
     {
         List<string> titles = new List<string>();
-        Timer timer = new Timer();
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         timer.Interval = 200;
         timer.Tick += delegate
         {
