@@ -31,8 +31,10 @@ namespace EasyXviD
 						VideoEncProc.StartInfo.RedirectStandardError = true;
 						VideoEncProc.StartInfo.CreateNoWindow = true;
 						VideoEncProc.StartInfo.UseShellExecute = false;
-						log.Text = log.Text + "\n" + DateTime.Now + " - Video to XviD Encoding Started.\n";
-						label_enc.Text = "Encoding. Please Wait .. 0 % Completed";
+						uithread(delegate {
+							log.Text = log.Text + "\n" + DateTime.Now + " - Video to XviD Encoding Started.\n";
+							label_enc.Text = "Encoding. Please Wait .. 0 % Completed";
+						});
 						VideoEncProc.Start();
 						if (chk_lowpriority.CheckState == System.Windows.Forms.CheckState.Checked) {
 							VideoEncProc.PriorityClass = System.Diagnostics.ProcessPriorityClass.BelowNormal;
@@ -40,22 +42,24 @@ namespace EasyXviD
 						VideoEncProc.StandardInput.AutoFlush = true;
 						VideoEncProc.StandardInput.WriteLine(vcmd);
 						VideoEncProc.StandardInput.Close();
-						progressbar.Value = 0;
+						uithread(delegate { progressbar.Value = 0; });
 						System.Threading.Thread t1 = new System.Threading.Thread(videoprogress);
 						t1.IsBackground = true;
 						t1.Start();
 						t1.Join();
 						percent = "";
-						Text = "EasyXviD";
-						percent = "";
-						progressbar.Value = 100;
-						label_enc.Text = "Video Encoding Completed.";
-						log.Text = log.Text + "\n" + DateTime.Now + " - XviD Encoding Completed.";
+						uithread(delegate {
+							Text = "EasyXviD";
+							percent = "";
+							progressbar.Value = 100;
+							label_enc.Text = "Video Encoding Completed.";
+							log.Text = log.Text + "\n" + DateTime.Now + " - XviD Encoding Completed.";
+						});
 						VideoEncProc.Close();
 					}
 					if (cancelled == 0) {
 						if (txt_mode.SelectedIndex != 1 && mux && cancelled == 0) {
-							log.Text = log.Text + "\n" + DateTime.Now + " - Multiplexing Audio and Video.. Please Wait..";
+							uithread(delegate { log.Text = log.Text + "\n" + DateTime.Now + " - Multiplexing Audio and Video.. Please Wait.."; });
 							Process VideoMuxProc = new Process();
 							if (rad_avi.Checked) {
 								VideoMuxProc.StartInfo.FileName = cdir + "\\tools\\VDub\\EasyXviD-VDub.exe";
@@ -72,23 +76,27 @@ namespace EasyXviD
 							}
 							VideoMuxProc.WaitForExit();
 						}
-						log.Text = log.Text + "\n" + DateTime.Now + " - All Encoding Processes Completed. ";
-						log.Text = log.Text + "\n - - - ";
-						if (mux) {
-							log.Text = log.Text + "\nYour Output is : " + output;
-						} else {
-							File.Move(tdir + ifile + "-Video.avi", output);
-							log.Text = log.Text + "\nYour Output is : " + output;
-						}
-						log.Text = log.Text + "\n - - - ";
+						uithread(delegate {
+							log.Text = log.Text + "\n" + DateTime.Now + " - All Encoding Processes Completed. ";
+							log.Text = log.Text + "\n - - - ";
+							if (mux) {
+								log.Text = log.Text + "\nYour Output is : " + output;
+							} else {
+								File.Move(tdir + ifile + "-Video.avi", output);
+								log.Text = log.Text + "\nYour Output is : " + output;
+							}
+							log.Text = log.Text + "\n - - - ";
+						});
 						using (StreamWriter writer = new StreamWriter(logdir + "Log.txt")) {
 							writer.Write(log.Text);
 							writer.WriteLine("");
 							writer.Write(inputinfo.Text);
 						}
 					} else {
-						progressbar.Value = 0;
-						label_enc.Text = "Encoding Cancelled.";
+						uithread(delegate {
+							progressbar.Value = 0;
+							label_enc.Text = "Encoding Cancelled.";
+						});
 					}
 				} else {
 					using (StreamWriter writer = new StreamWriter(logdir + "Commandline.txt")) {
@@ -104,9 +112,11 @@ namespace EasyXviD
 						VideoEncProc.StartInfo.RedirectStandardError = true;
 						VideoEncProc.StartInfo.CreateNoWindow = true;
 						VideoEncProc.StartInfo.UseShellExecute = false;
-						log.Text = log.Text + "\n" + DateTime.Now + " - Video to XviD Encoding Started.\n";
-						log.Text = log.Text + "\n" + DateTime.Now + " - 1st Pass Encoding Started.\n";
-						label_enc.Text = "Encoding. Please Wait .. 0 % Completed";
+						uithread(delegate {
+							log.Text = log.Text + "\n" + DateTime.Now + " - Video to XviD Encoding Started.\n";
+							log.Text = log.Text + "\n" + DateTime.Now + " - 1st Pass Encoding Started.\n";
+							label_enc.Text = "Encoding. Please Wait .. 0 % Completed";
+						});
 						VideoEncProc.Start();
 						if (chk_lowpriority.CheckState == System.Windows.Forms.CheckState.Checked) {
 							VideoEncProc.PriorityClass = System.Diagnostics.ProcessPriorityClass.BelowNormal;
@@ -114,16 +124,18 @@ namespace EasyXviD
 						VideoEncProc.StandardInput.AutoFlush = true;
 						VideoEncProc.StandardInput.WriteLine(vcmd2p[0]);
 						VideoEncProc.StandardInput.Close();
-						progressbar.Value = 0;
+						uithread(delegate { progressbar.Value = 0; });
 						System.Threading.Thread t1 = new System.Threading.Thread(videoprogress);
 						t1.IsBackground = true;
 						t1.Start();
 						t1.Join();
 						percent = "";
-						Text = "EasyXviD";
-						progressbar.Value = 100;
-						label_enc.Text = "1st Pass Encoding Completed.";
-						log.Text = log.Text + "\n" + DateTime.Now + " - 1st Pass Encoding Completed.";
+						uithread(delegate {
+							Text = "EasyXviD";
+							progressbar.Value = 100;
+							label_enc.Text = "1st Pass Encoding Completed.";
+							log.Text = log.Text + "\n" + DateTime.Now + " - 1st Pass Encoding Completed.";
+						});
 						VideoEncProc.Close();
 					}
 					if (cancelled == 0) {
@@ -133,8 +145,10 @@ namespace EasyXviD
 						VideoEncProc.StartInfo.RedirectStandardError = true;
 						VideoEncProc.StartInfo.CreateNoWindow = true;
 						VideoEncProc.StartInfo.UseShellExecute = false;
-						log.Text = log.Text + "\n" + DateTime.Now + " - 2nd Pass Encoding Started.\n";
-						label_enc.Text = "Encoding. Please Wait .. 0 % Completed";
+						uithread(delegate {
+							log.Text = log.Text + "\n" + DateTime.Now + " - 2nd Pass Encoding Started.\n";
+							label_enc.Text = "Encoding. Please Wait .. 0 % Completed";
+						});
 						VideoEncProc.Start();
 						if (chk_lowpriority.CheckState == System.Windows.Forms.CheckState.Checked) {
 							VideoEncProc.PriorityClass = System.Diagnostics.ProcessPriorityClass.BelowNormal;
@@ -142,20 +156,22 @@ namespace EasyXviD
 						VideoEncProc.StandardInput.AutoFlush = true;
 						VideoEncProc.StandardInput.WriteLine(vcmd2p[1]);
 						VideoEncProc.StandardInput.Close();
-						progressbar.Value = 0;
+						uithread(delegate { progressbar.Value = 0; });
 						System.Threading.Thread t1 = new System.Threading.Thread(videoprogress);
 						t1.IsBackground = true;
 						t1.Start();
 						t1.Join();
 						percent = "";
-						Text = "EasyXviD";
-						progressbar.Value = 100;
-						label_enc.Text = "Video Encoding Completed.";
-						log.Text = log.Text + "\n" + DateTime.Now + " - 2nd Pass Encoding Completed.";
+						uithread(delegate {
+							Text = "EasyXviD";
+							progressbar.Value = 100;
+							label_enc.Text = "Video Encoding Completed.";
+							log.Text = log.Text + "\n" + DateTime.Now + " - 2nd Pass Encoding Completed.";
+						});
 						VideoEncProc.Close();
 					}
 					if (mux && cancelled == 0) {
-						log.Text = log.Text + "\n" + DateTime.Now + " - Multiplexing Audio and Video.. Please Wait..";
+						uithread(delegate { log.Text = log.Text + "\n" + DateTime.Now + " - Multiplexing Audio and Video.. Please Wait.."; });
 						Process VideoMuxProc = new Process();
 						if (rad_avi.Checked) {
 							VideoMuxProc.StartInfo.FileName = cdir + "\\tools\\VDub\\EasyXviD-VDub.exe";
@@ -173,18 +189,22 @@ namespace EasyXviD
 						VideoMuxProc.WaitForExit();
 					}
 					if (cancelled == 0) {
-						log.Text = log.Text + "\n" + DateTime.Now + " - All Encoding Processes Completed. ";
-						log.Text = log.Text + "\n - - - ";
-						if (mux) {
-							log.Text = log.Text + "\nYour Output is : " + output;
-						} else {
-							File.Move(tdir + ifile + "-Video.avi", output);
-							log.Text = log.Text + "\nYour Output is : " + output;
-						}
-						log.Text = log.Text + "\n - - - ";
+						uithread(delegate {
+							log.Text = log.Text + "\n" + DateTime.Now + " - All Encoding Processes Completed. ";
+							log.Text = log.Text + "\n - - - ";
+							if (mux) {
+								log.Text = log.Text + "\nYour Output is : " + output;
+							} else {
+								File.Move(tdir + ifile + "-Video.avi", output);
+								log.Text = log.Text + "\nYour Output is : " + output;
+							}
+							log.Text = log.Text + "\n - - - ";
+						});
 					} else {
-						progressbar.Value = 0;
-						label_enc.Text = "Encoding Cancelled.";
+						uithread(delegate {
+							progressbar.Value = 0;
+							label_enc.Text = "Encoding Cancelled.";
+						});
 					}
 					using (StreamWriter writer = new StreamWriter(logdir + "Log.txt")) {
 						writer.Write(log.Text);
@@ -193,8 +213,10 @@ namespace EasyXviD
 					}
 				}
 				if (cancelled == 0) {
-					trayico.ShowBalloonTip(5000, "EasyXviD", "All Encoding Processes Completed", ToolTipIcon.Info);
-					bt_encode.Text = "Back";
+					uithread(delegate {
+						trayico.ShowBalloonTip(5000, "EasyXviD", "All Encoding Processes Completed", ToolTipIcon.Info);
+						bt_encode.Text = "Back";
+					});
 				}
 				percent = "";
 			} catch (Exception) {

@@ -9,9 +9,8 @@ namespace EasyXviD
 		[STAThread]
 		static void Main()
 		{
-			// The encoding threads set the window's controls directly. Windows hands that to the window's thread;
-			// Mono does not, and now and then paints a control while a thread changes it. An exception in a window
-			// message then ends Mono's message loop, where Windows offers to go on: go on, and say it on stderr.
+			// An exception in a window message ends Mono's message loop, and with it the program, where Windows
+			// offers to go on: go on, and say it on stderr. Pause is one: Mono's Process.Threads holds no threads.
 			Application.ThreadException += delegate (object sender, ThreadExceptionEventArgs e)
 			{
 				Console.Error.WriteLine(e.Exception);

@@ -6,12 +6,13 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-// Encode Now's steps, run as bt_encode_Click and encode() join them, on the stand-in tools.
+// Encode Now's steps, each on its own thread as encode() starts them, on the window's shown form and the stand-in tools.
 public class EncodeTests
 {
     static Window ready(string input, string output)
     {
         Window w = new Window();
+        w.form.Show();
         w.load(input);
         File.Delete(output);
         w.get<Label>("txt_output").Text = output;
@@ -24,8 +25,8 @@ public class EncodeTests
         w.call("audiogen");
         File.WriteAllText(w.get<string>("vavs"), w.get<RichTextBox>("vscript").Text);
         File.WriteAllText(w.get<string>("aavs"), w.get<RichTextBox>("ascript").Text);
-        w.call("AudioEncode");
-        w.call("videoenc");
+        w.thread("AudioEncode");
+        w.thread("videoenc");
     }
 
     [Fact]

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using EasyXviD;
+using Xunit;
 
 // The real form, its controls and handlers reached by name, and media made with ffmpeg.
 public class Window : IDisposable
@@ -54,6 +55,14 @@ public class Window : IDisposable
             Thread.Sleep(20);
         }
         return done();
+    }
+
+    // Runs the step on its own thread, as the program does, handling the window's messages till it ends.
+    public void thread(string step)
+    {
+        Thread t = new Thread(delegate () { call(step); });
+        t.Start();
+        Assert.True(until(delegate { return !t.IsAlive; }, 300), step + " did not end");
     }
 
     // Runs action; every dialog or message box it opens is answered with its default button. Gives their titles.

@@ -584,14 +584,17 @@ namespace EasyXviD
 
         public void trayicoinfo()
         {
-            if (bt_encode.Text == "Encode Now" || bt_encode.Text == "Back")
-                trayico.Text = "EasyXviD - No Encodes in Progress";
-            else if (bt_encode.Text == "Resume")
-                trayico.Text = "EasyXviD - Encode Paused";
-            else if (percent == "" || percent == " ")
-                trayico.Text = "EasyXviD - Encode in Progress";
-            else
-                trayico.Text = "EasyXviD - Current Encode : " + percent + " Completed";
+            uithread(delegate
+            {
+                if (bt_encode.Text == "Encode Now" || bt_encode.Text == "Back")
+                    trayico.Text = "EasyXviD - No Encodes in Progress";
+                else if (bt_encode.Text == "Resume")
+                    trayico.Text = "EasyXviD - Encode Paused";
+                else if (percent == "" || percent == " ")
+                    trayico.Text = "EasyXviD - Encode in Progress";
+                else
+                    trayico.Text = "EasyXviD - Current Encode : " + percent + " Completed";
+            });
         }
 
         public void TimeCount()
@@ -600,7 +603,7 @@ namespace EasyXviD
             {
                 System.DateTime endt = System.DateTime.Now;
                 System.TimeSpan td = endt - start;
-                progressinfo.Text = "Time Elapsed : " + td.Hours + ":" + td.Minutes + ":" + td.Seconds;
+                uithread(delegate { progressinfo.Text = "Time Elapsed : " + td.Hours + ":" + td.Minutes + ":" + td.Seconds; });
                 Thread.Sleep(1000);
             }
 
@@ -762,8 +765,11 @@ namespace EasyXviD
             {
                 Thread AudioEncThr = new Thread(AudioEncode);
                 AudioEncThr.IsBackground = true;
-                this.bt_encode.Text = "Pause";
-                encodeNowToolStripMenuItem.Text = "Pause";
+                uithread(delegate
+                {
+                    this.bt_encode.Text = "Pause";
+                    encodeNowToolStripMenuItem.Text = "Pause";
+                });
                 AudioEncThr.Priority = ThreadPriority.Lowest;
                 AudioEncThr.Start();
             }
@@ -801,6 +807,7 @@ namespace EasyXviD
                 {
                     Thread mg = new Thread(bgthread);
                     mg.Start();
+                    mg.Join();
                 }
                 catch
                 {
@@ -828,9 +835,12 @@ namespace EasyXviD
             {
                 if (cancelled == 0)
                 {
-                    if (rad_mp3.Checked)
-                        log.Text = log.Text + System.DateTime.Now + " - Encoding Audio... \n";
-                    progressbar.Value = 0;
+                    uithread(delegate
+                    {
+                        if (rad_mp3.Checked)
+                            log.Text = log.Text + System.DateTime.Now + " - Encoding Audio... \n";
+                        progressbar.Value = 0;
+                    });
                     Thread audioprogressthr = new Thread(audioprogess);
                     audioprogressthr.IsBackground = true;
                     audioprogressthr.Start();
@@ -840,14 +850,17 @@ namespace EasyXviD
                 {
                     try
                     {
-                        this.Text = "EasyXviD";
-                        progressbar.Value = 100;
-                        percent = "";
-                        if (rad_mp3.Checked)
+                        uithread(delegate
                         {
-                            label_enc.Text = "Audio Encoding Completed.";
-                            log.Text = log.Text + "\n" + System.DateTime.Now + " - Audio Encoding Completed.";
-                        }
+                            this.Text = "EasyXviD";
+                            progressbar.Value = 100;
+                            percent = "";
+                            if (rad_mp3.Checked)
+                            {
+                                label_enc.Text = "Audio Encoding Completed.";
+                                log.Text = log.Text + "\n" + System.DateTime.Now + " - Audio Encoding Completed.";
+                            }
+                        });
                         m = 1;
                         encode();
                     }
@@ -857,8 +870,11 @@ namespace EasyXviD
                 }
                 else
                 {
-                    progressbar.Value = 0;
-                    label_enc.Text = "Encoding Cancelled.";
+                    uithread(delegate
+                    {
+                        progressbar.Value = 0;
+                        label_enc.Text = "Encoding Cancelled.";
+                    });
                 }
             }
             catch
@@ -880,14 +896,17 @@ namespace EasyXviD
                             hari = hari.Trim();
                             hari = hari.Trim('%');
                             int bri = (int)Convert.ToDouble(hari);
-                            progressbar.Value = bri;
-                            label_enc.Text = "Encoding. Please Wait .. " + bri + " % Completed";
-                            this.Text = "EasyXviD - " + bri + " % (Audio)";
+                            uithread(delegate
+                            {
+                                progressbar.Value = bri;
+                                label_enc.Text = "Encoding. Please Wait .. " + bri + " % Completed";
+                                this.Text = "EasyXviD - " + bri + " % (Audio)";
+                            });
                             percent = bri + " %";
                         }
                         else
                         {
-                            try { log.Text = log.Text + "\n" + hari; }
+                            try { uithread(delegate { log.Text = log.Text + "\n" + hari; }); }
                             catch { }
                         }
                     }
@@ -907,14 +926,17 @@ namespace EasyXviD
                     string hari = VideoEncProc.StandardError.ReadLine();
                     hari.Trim();
                     if (hari.Contains("%") == false)
-                        log.Text = log.Text + "\n" + hari;
+                        uithread(delegate { log.Text = log.Text + "\n" + hari; });
                     else
                     {
                         percent = hari.Substring((hari.IndexOf("(") + 1), 4);
                         percent = percent.Trim('%');
-                        label_enc.Text = "Encoding. Please Wait .. " + percent + "% Completed";
-                        progressbar.Value = System.Convert.ToInt32(percent);
-                        this.Text = "EasyXviD - " + percent + " % (Video)";
+                        uithread(delegate
+                        {
+                            label_enc.Text = "Encoding. Please Wait .. " + percent + "% Completed";
+                            progressbar.Value = System.Convert.ToInt32(percent);
+                            this.Text = "EasyXviD - " + percent + " % (Video)";
+                        });
                         percent += " %";
                     }
 
@@ -933,16 +955,19 @@ namespace EasyXviD
             DGindex.StartInfo.CreateNoWindow = false;
             DGindex.StartInfo.UseShellExecute = false;
             DGindex.StartInfo.Arguments = icmd;
-            bt_encode.Text = "Pause";
+            uithread(delegate { bt_encode.Text = "Pause"; });
             DGindex.Start();
             if (chk_lowpriority.CheckState == System.Windows.Forms.CheckState.Checked)
                 DGindex.PriorityClass = ProcessPriorityClass.BelowNormal;
             try
             {
-                log.Text = log.Text + System.DateTime.Now + " - Indexing using DGIndex.. \n";
+                uithread(delegate { log.Text = log.Text + System.DateTime.Now + " - Indexing using DGIndex.. \n"; });
                 DGindex.WaitForExit();
-                log.Text = log.Text + System.DateTime.Now + " - Indexing Completed.. \n";
-                bt_encode.Text = "Encoding";
+                uithread(delegate
+                {
+                    log.Text = log.Text + System.DateTime.Now + " - Indexing Completed.. \n";
+                    bt_encode.Text = "Encoding";
+                });
                 encode();
             }
             catch (System.Exception error)

@@ -66,6 +66,16 @@ namespace EasyXviD
             base.Dispose(disposing);
         }
 
+        // The encoding threads change the window's controls through this: on the window's thread, as Windows
+        // does by itself; Mono would change them on the calling thread while the window paints them.
+        public void uithread(MethodInvoker change)
+        {
+            if (InvokeRequired)
+                Invoke(change);
+            else
+                change();
+        }
+
         public int stringtoint(string text, int def)
         {
             int value;
