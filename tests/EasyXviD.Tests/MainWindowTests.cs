@@ -147,6 +147,42 @@ public class MainWindowTests
     }
 
     [Fact]
+    public void Ac3_GivesWayToMp3WhenTheNextInputHasNone()
+    {
+        using (Window w = new Window())
+        {
+            w.load(Window.make("ac3.vob", "-t 2 -c:v mpeg2video -c:a ac3 -f vob"));
+            Assert.True(w.get<RadioButton>("rad_ac3").Enabled);
+            w.get<RadioButton>("rad_ac3").Checked = true;
+            w.load(Window.make("aac.mp4", "-t 2 -c:v mpeg4 -c:a aac"));
+            Assert.False(w.get<RadioButton>("rad_ac3").Enabled);
+            Assert.True(w.get<RadioButton>("rad_mp3").Checked);
+        }
+    }
+
+    // The window's frames on the X display that are mapped, by xdotool.
+    static int onscreen()
+    {
+        return Window.run("xdotool", "search --onlyvisible --name \"^EasyXviD$\"").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+    }
+
+    [Fact]
+    public void MinimizeToTray_HidesTheWindowAndRestoreShowsIt()
+    {
+        using (Window w = new Window())
+        {
+            w.form.Show();
+            Assert.True(Window.until(delegate { return onscreen() == 1; }, 5));
+            w.click("minimizeToTrayToolStripMenuItem_Click");
+            Assert.True(Window.until(delegate { return onscreen() == 0; }, 5));
+            Assert.Equal("Restore From Tray", w.get<ToolStripMenuItem>("minimizeToTrayToolStripMenuItem").Text);
+            w.click("minimizeToTrayToolStripMenuItem_Click");
+            Assert.True(Window.until(delegate { return onscreen() == 1; }, 5));
+            w.form.Hide();
+        }
+    }
+
+    [Fact]
     public void CodecSettings_FollowTheirSwitches()
     {
         using (Window w = new Window())

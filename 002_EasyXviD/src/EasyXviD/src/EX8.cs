@@ -160,8 +160,8 @@ namespace EasyXviD
                 {
                     minimizeToTrayToolStripMenuItem.Text = "Restore From Tray";
                     traym = 1;
-                    this.Hide();
                     this.ShowInTaskbar = false;
+                    this.Hide();
                 }
                 else
                 {

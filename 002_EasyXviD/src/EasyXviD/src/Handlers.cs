@@ -112,6 +112,8 @@ namespace EasyXviD
                     txt_input.Text = input;
                     rad_ac3.Enabled = true;
                     PrepareAVS();
+                    if (rad_ac3.Checked && !rad_ac3.Enabled)
+                        rad_mp3.Checked = true;
                 }
             }
         }
