@@ -38,7 +38,9 @@ public class AudioHostTests
         string messages;
         Assert.Equal(0, audiohost("--script \"" + avs + "\"", wav, out messages));
         BinaryReader header = new BinaryReader(new MemoryStream(wav.ToArray()));
-        header.ReadBytes(22);
+        header.ReadBytes(4);
+        Assert.Equal(36 + 3 * 48000 * 4u, header.ReadUInt32());
+        header.ReadBytes(14);
         Assert.Equal(2, header.ReadUInt16());
         Assert.Equal(48000u, header.ReadUInt32());
         header.ReadBytes(12);

@@ -76,7 +76,10 @@ namespace AudioHost
               if (0!=AVIStreamInfo(pAvi,
                                    out streamInfo,
                                    Marshal.SizeOf(streamInfo)))
+              {
+                AVIStreamRelease(pAvi);
                 throw new ApplicationException("AVIStreamInfo Error.");
+              }
 
               if (streamInfo.fccType==streamtypeAUDIO)
               {
@@ -87,7 +90,10 @@ namespace AudioHost
                                            0,
                                            out audioFormat,
                                            out sizeOfWAVEFORMAT))
+                {
+                  AVIStreamRelease(pAvi);
                   throw new ApplicationException("AVIStreamReadFormat Error");
+                }
                 audioSamples = AVIStreamLength(pAvi);
                 Console.WriteLine("Channels={0}, BitsPerSample={1}, SampleRate={2}Hz",
                                   audioFormat.nChannels,
@@ -115,7 +121,8 @@ namespace AudioHost
                 Console.WriteLine("Writing Header...");
                 // RIFF
                 fsw.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"), 0, 4);
-                fsw.Write(BitConverter.GetBytes(unchecked(audioSamples * audioFormat.nBlockAlign + 450)), 0, 4);
+                fsw.Write(BitConverter.GetBytes(
+                          unchecked((uint)Math.Min((long)audioSamples * audioFormat.nBlockAlign + 36, uint.MaxValue))), 0, 4);
                 // WAVEfmt chunk
                 fsw.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "), 0, 8);
                 fsw.Write(BitConverter.GetBytes(16u), 0, 4);
@@ -127,7 +134,7 @@ namespace AudioHost
                 fsw.Write(BitConverter.GetBytes(audioFormat.wBitsPerSample), 0, 2);
                 // data chunk
                 fsw.Write(System.Text.Encoding.ASCII.GetBytes("data"), 0, 4);
-                long waveDataSize = audioSamples * audioFormat.nBlockAlign;
+                long waveDataSize = (long)audioSamples * audioFormat.nBlockAlign;
                 fsw.Write(BitConverter.GetBytes(
                           unchecked((uint)Math.Min(waveDataSize, uint.MaxValue))), 0, 4);
 
@@ -139,7 +146,7 @@ namespace AudioHost
                   if (0!=AVIStreamRead(pAvi,
                                        currentSample,
                                        blockSamples,
-                                       Marshal.UnsafeAddrOfPinnedArrayElement(audioSamples8, 0),
+                                       audioSamples8,
                                        blockSize,
                                        out rBytes,
                                        out rSamples))
@@ -264,7 +271,7 @@ namespace AudioHost
     static extern int AVIStreamRead(IntPtr pavi,
       int lStart,
       int lSamples,
-      IntPtr lpBuffer,
+      [Out] byte[] lpBuffer,
       int cbBuffer,
       out int plBytes,
       out int plSamples);
