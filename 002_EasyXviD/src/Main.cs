@@ -75,6 +75,7 @@ namespace EasyXviD
 								VideoMuxProc.PriorityClass = System.Diagnostics.ProcessPriorityClass.BelowNormal;
 							}
 							VideoMuxProc.WaitForExit();
+							VideoMuxProc.Close();
 						}
 						uithread(delegate {
 							log.Text = log.Text + "\n" + DateTime.Now + " - All Encoding Processes Completed. ";
@@ -187,6 +188,7 @@ namespace EasyXviD
 							VideoMuxProc.PriorityClass = System.Diagnostics.ProcessPriorityClass.BelowNormal;
 						}
 						VideoMuxProc.WaitForExit();
+						VideoMuxProc.Close();
 					}
 					if (cancelled == 0) {
 						uithread(delegate {
@@ -219,7 +221,11 @@ namespace EasyXviD
 					});
 				}
 				percent = "";
-			} catch (Exception) {
+			} catch (Exception error) {
+				uithread(delegate {
+					bt_encode.Text = "Back";
+					System.Windows.Forms.MessageBox.Show("" + error, "EasyXviD Error");
+				});
 			}
 		}
 
@@ -271,7 +277,7 @@ namespace EasyXviD
 			if (rad_noaudio.Checked) {
 				audp2cv = 0;
 			}
-			double cv2p = (Convert.ToInt32(txt_filesize.Text) * 1024f * 1024f - audp2cv) / 1024;
+			double cv2p = (stringtoint(txt_filesize.Text, 0) * 1024f * 1024f - audp2cv) / 1024;
 			try {
 				float fps = 0;
 				ulong vtf = 0;
@@ -313,8 +319,8 @@ namespace EasyXviD
 				vcmd = "\"" + cdir + "\\tools\\video\\EasyXviD-RawEnc.exe\"";
 				vcmd = vcmd + " -type 2 -i \"" + vavs + "\"";
 				vcmd = (vcmd + (" -max_key_interval " + txt_maxifinterval.Text));
-				vcmd = (vcmd + (" -max_bframes " + txt_maxbvop.Text));
-				if (Convert.ToInt32(txt_maxbvop.Text) > 0) {
+				vcmd = (vcmd + (" -max_bframes " + stringtoint(txt_maxbvop.Text, 0)));
+				if (stringtoint(txt_maxbvop.Text, 0) > 0) {
 					vcmd = (vcmd + (" -bquant_ratio " + txt_qratio.Text));
 					vcmd = (vcmd + (" -bquant_offset " + txt_qoffset.Text));
 					if (chk_vhqbf.Checked) {
@@ -423,8 +429,8 @@ namespace EasyXviD
 					vcmd = "\"" + cdir + "\\tools\\video\\EasyXviD-RawEnc.exe\"";
 					vcmd = vcmd + " -type 2 -i \"" + vavs + "\"";
 					vcmd = (vcmd + (" -max_key_interval " + txt_maxifinterval.Text));
-					vcmd = (vcmd + (" -max_bframes " + txt_maxbvop.Text));
-					if (Convert.ToInt32(txt_maxbvop.Text) > 0) {
+					vcmd = (vcmd + (" -max_bframes " + stringtoint(txt_maxbvop.Text, 0)));
+					if (stringtoint(txt_maxbvop.Text, 0) > 0) {
 						vcmd = (vcmd + (" -bquant_ratio " + txt_qratio.Text));
 						vcmd = (vcmd + (" -bquant_offset " + txt_qoffset.Text));
 						if (chk_vhqbf.Checked) {

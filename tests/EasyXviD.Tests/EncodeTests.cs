@@ -73,6 +73,8 @@ public class EncodeTests
             encode(w);
             Assert.Contains("-single -cq 4", w.get<string>("vcmd"));
             Assert.Equal("codec_name=mpeg4|codec_type=video|width=320|height=480\n", Window.streams(output));
+            Assert.Contains("EasyXviD Error", Window.answer(delegate { encode(w); }));
+            Assert.Equal("Back", w.get<Button>("bt_encode").Text);
         }
     }
 

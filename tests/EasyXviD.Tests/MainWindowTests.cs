@@ -94,6 +94,11 @@ public class MainWindowTests
             Assert.Equal("" + (int)(8192 / seconds), w.get<Label>("txt_vbitrate").Text);
             w.get<ComboBox>("txt_filesize").Text = "0";
             Assert.True(Convert.ToInt32(w.get<Label>("txt_vbitrate").Text) <= 0);
+            w.get<ComboBox>("txt_filesize").Text = "";
+            w.get<TextBox>("txt_maxbvop").Text = "";
+            w.call("videogen");
+            Assert.Contains(" -size ", w.get<string[]>("vcmd2p")[1]);
+            Assert.Contains(" -max_bframes 0 -", w.get<string[]>("vcmd2p")[1]);
             w.get<RadioButton>("rad_mp3").Checked = true;
             Assert.True(Convert.ToInt32(w.get<Label>("txt_vbitrate").Text) < 0);
             w.get<RadioButton>("rad_bitrate").Checked = true;
@@ -263,6 +268,7 @@ public class MainWindowTests
             w.get<SaveFileDialog>("prof_save").FileName = profile;
             Window.answer(delegate { w.click("bt_prof_save_Click"); });
             w.click("bt_reset_Click");
+            File.AppendAllText(profile, "\n");
             w.get<OpenFileDialog>("prof_load").FileName = profile;
             Window.answer(delegate { w.click("bt_prof_load_Click"); });
             Assert.Equal("Single Pass", w.get<ComboBox>("txt_mode").Text);
@@ -316,8 +322,12 @@ public class MainWindowTests
         {
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
+                w.load(Window.make("ntsc.avi", "-t 2 -r 30000/1001 -c:v mpeg4 -c:a libmp3lame"));
+                Assert.StartsWith("DirectShowSource(\"" + w.get<string>("input") + "\",fps=29.97,audio=false)", w.get<RichTextBox>("vscript").Text);
+                Assert.Contains(",fps=29.97,audio=true)", w.get<RichTextBox>("ascript").Text);
                 Assert.Equal(25f, w.call("stringtofloat", "25.000", 1f));
                 Assert.Equal(4049, w.call("stringtoint", "4049", 0));
                 Assert.Equal(200000UL, w.call("stringtoulong", "", 200000UL));
@@ -326,6 +336,7 @@ public class MainWindowTests
             finally
             {
                 Thread.CurrentThread.CurrentCulture = culture;
+                CultureInfo.DefaultThreadCurrentCulture = null;
             }
         }
     }

@@ -21,7 +21,7 @@ namespace EasyXviD
                 DialogResult result = System.Windows.Forms.MessageBox.Show("Entered Bitrate or Target Size is not Possible.\n  Are you sure you want to Continue? ", "EasyXviD Warning", MessageBoxButtons.YesNo);
                 if (result == DialogResult.No) { return; }
             }
-            else if (txt_matrix.SelectedIndex == 2 && qmatrix == "")
+            if (txt_matrix.SelectedIndex == 2 && qmatrix == "")
             {
                 System.Windows.Forms.MessageBox.Show("You have Selected Custom Matrix under Codec Settings\nBut no Custom Matrix has yet been selected. Please use the 'Select Matrix' button. ", "EasyXviD Error");
                 return;
@@ -191,7 +191,7 @@ namespace EasyXviD
         {
             if (txt_output.Text != "")
             {
-                txt_output.Text = (txt_output.Text.Remove(txt_output.Text.LastIndexOf('.')) + ".avi");
+                txt_output.Text = Path.ChangeExtension(txt_output.Text, ".avi");
                 output = txt_output.Text;
             }
         }
@@ -200,7 +200,7 @@ namespace EasyXviD
         {
             if (txt_output.Text != "")
             {
-                txt_output.Text = (txt_output.Text.Remove(txt_output.Text.LastIndexOf('.')) + ".mp4");
+                txt_output.Text = Path.ChangeExtension(txt_output.Text, ".mp4");
                 output = txt_output.Text;
             }
         }
@@ -429,7 +429,7 @@ namespace EasyXviD
                     {
                         using (StreamWriter writer = new StreamWriter(vavs))
                         {
-                            writer.WriteLine("DirectShowSource(\"" + input + "\",fps=" + framerate + ",audio=false)");
+                            writer.WriteLine("DirectShowSource(\"" + input + "\",fps=" + framerate.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",audio=false)");
                             writer.WriteLine("\nLoadPlugin(\"" + cdir + "\\tools\\Plugins\\RemoveGrainSSE2.dll\")");
                             writer.WriteLine("ConvertToYV12()");
                             writer.WriteLine("RemoveGrain(mode=2)");
@@ -443,7 +443,7 @@ namespace EasyXviD
                     {
                         using (StreamWriter writer = new StreamWriter(aavs))
                         {
-                            writer.WriteLine("DirectShowSource(\"" + input + "\",fps=" + framerate + ",audio=true)");
+                            writer.WriteLine("DirectShowSource(\"" + input + "\",fps=" + framerate.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",audio=true)");
                         }
                     }
                 }
@@ -548,33 +548,33 @@ namespace EasyXviD
                 if (audiohost.Length > 0)
                     foreach (Process p in audiohost)
                     {
-                        p.Kill();
+                        try { p.Kill(); } catch { }
                     }
 
                 audiohost = System.Diagnostics.Process.GetProcessesByName("EasyXviD-DGIndex");
                 if (audiohost.Length > 0)
                     foreach (Process p in audiohost)
                     {
-                        p.Kill();
+                        try { p.Kill(); } catch { }
                     }
 
                 audiohost = System.Diagnostics.Process.GetProcessesByName("EasyXviD-RawEnc");
                 if (audiohost.Length > 0)
                     foreach (Process p in audiohost)
-                    { p.Kill(); }
+                    { try { p.Kill(); } catch { } }
 
                 audiohost = System.Diagnostics.Process.GetProcessesByName("EasyXviD-VDub");
                 if (audiohost.Length > 0)
                     foreach (Process p in audiohost)
                     {
-                        p.Kill();
+                        try { p.Kill(); } catch { }
                     }
 
                 audiohost = System.Diagnostics.Process.GetProcessesByName("EasyXviD-MP4Box");
                 if (audiohost.Length > 0)
                     foreach (Process p in audiohost)
                     {
-                        p.Kill();
+                        try { p.Kill(); } catch { }
                     }
             }
             catch

@@ -399,6 +399,8 @@ namespace EasyXviD
             {
                 foreach (string line in File.ReadAllLines(prof_load.FileName))
                 {
+                    if (line.IndexOf('=') < 0)
+                        continue;
                     Control[] c = Controls.Find(line.Remove(line.IndexOf('=')), true);
                     string value = line.Substring(line.IndexOf('=') + 1);
                     if (c.Length == 0)
