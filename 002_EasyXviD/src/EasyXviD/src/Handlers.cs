@@ -399,10 +399,11 @@ namespace EasyXviD
             {
                 foreach (string line in File.ReadAllLines(prof_load.FileName))
                 {
-                    if (line.IndexOf('=') < 0)
+                    int separator = line.IndexOf('=');
+                    if (separator < 0)
                         continue;
-                    Control[] c = Controls.Find(line.Remove(line.IndexOf('=')), true);
-                    string value = line.Substring(line.IndexOf('=') + 1);
+                    Control[] c = Controls.Find(line.Remove(separator), true);
+                    string value = line.Substring(separator + 1);
                     if (c.Length == 0)
                         continue;
                     if (c[0] is CheckBox)
