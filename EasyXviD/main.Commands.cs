@@ -16,7 +16,7 @@ namespace EasyXviD
 		{
 			MuxGen();
 			videogen();
-			m = 2;
+			step = 2;
 			try {
 				percent = "";
 				if (!auto2p) {
@@ -239,24 +239,24 @@ namespace EasyXviD
 			if (rad_ac3.Checked) {
 				audfind = 1;
 				acmd = "";
-				audaca = 1;
+				audiotype = 1;
 			} else if (rad_mp3.Checked) {
 				audfind = 0;
 				acmd = acmd + "\"" + cdir + "\\tools\\audio\\lame.exe\" - \"" + tdir + ifile + "-Audio.mp3\" ";
 				if (rad_abr.Checked) {
 					acmd = acmd + "--abr " + txt_abitrate.Text;
-					audaca = 2;
+					audiotype = 2;
 				} else if (rad_cbr.Checked) {
 					acmd = acmd + "-b " + txt_abitrate.Text;
-					audaca = 3;
+					audiotype = 3;
 				} else {
 					acmd = acmd + "--vbr-new -B " + txt_abitrate.Text;
-					audaca = 2;
+					audiotype = 2;
 				}
 			} else {
 				acmd = "";
 				mux = false;
-				audaca = 0;
+				audiotype = 0;
 			}
 		}
 		public void videogen()
@@ -296,13 +296,13 @@ namespace EasyXviD
 				double ep1out = 0;
 				double ep2out = 0;
 				double avpout = fps * tfsec * 16 / 1024;
-				if (audaca == 2) {
+				if (audiotype == 2) {
 					ep2out = 40 * fps * tfsec / 1024;
-				} else if (audaca == 3) {
+				} else if (audiotype == 3) {
 					ep2out = 24 * tfsec / 1024;
-				} else if (audaca == 1) {
+				} else if (audiotype == 1) {
 					ep2out = 24 * tfsec / 1024;
-				} else if (audaca == 0) {
+				} else if (audiotype == 0) {
 					ep2out = 0;
 				}
 				if (rad_avi.Checked) {

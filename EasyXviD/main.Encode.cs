@@ -116,8 +116,8 @@ namespace EasyXviD
                 try
                 {
                     cancelled = 0;
-                    Thread job = new Thread(cancelproc);
-                    job.IsBackground = false;
+                    Thread cancelthread = new Thread(cancelproc);
+                    cancelthread.IsBackground = false;
                     log.Text = log.Text + "\n" + System.DateTime.Now + " - Cancelling.... Please Wait.";
                     using (StreamWriter writer = new StreamWriter(logdir + "Log.txt"))
                     {
@@ -125,8 +125,8 @@ namespace EasyXviD
                         writer.WriteLine("");
                         writer.Write(inputinfo.Text);
                     }
-                    job.Start();
-                    job.Join();
+                    cancelthread.Start();
+                    cancelthread.Join();
                     log.Text = log.Text + "\n" + System.DateTime.Now + " - Encoding Cancelled by the User"; 
                     trayico.ShowBalloonTip(5000, "EasyXviD", "Encoding Processes Cancelled", ToolTipIcon.Info);
                     this.Text = "EasyXviD";
@@ -543,36 +543,36 @@ namespace EasyXviD
             {
                 bt_addjob.Enabled = false;
                 cancelled++;
-                m = 2;
-                Process[] audiohost = System.Diagnostics.Process.GetProcessesByName("AudioHost");
-                if (audiohost.Length > 0)
-                    foreach (Process p in audiohost)
+                step = 2;
+                Process[] tools = System.Diagnostics.Process.GetProcessesByName("AudioHost");
+                if (tools.Length > 0)
+                    foreach (Process p in tools)
                     {
                         try { p.Kill(); } catch { }
                     }
 
-                audiohost = System.Diagnostics.Process.GetProcessesByName("EasyXviD-DGIndex");
-                if (audiohost.Length > 0)
-                    foreach (Process p in audiohost)
+                tools = System.Diagnostics.Process.GetProcessesByName("EasyXviD-DGIndex");
+                if (tools.Length > 0)
+                    foreach (Process p in tools)
                     {
                         try { p.Kill(); } catch { }
                     }
 
-                audiohost = System.Diagnostics.Process.GetProcessesByName("EasyXviD-RawEnc");
-                if (audiohost.Length > 0)
-                    foreach (Process p in audiohost)
+                tools = System.Diagnostics.Process.GetProcessesByName("EasyXviD-RawEnc");
+                if (tools.Length > 0)
+                    foreach (Process p in tools)
                     { try { p.Kill(); } catch { } }
 
-                audiohost = System.Diagnostics.Process.GetProcessesByName("EasyXviD-VDub");
-                if (audiohost.Length > 0)
-                    foreach (Process p in audiohost)
+                tools = System.Diagnostics.Process.GetProcessesByName("EasyXviD-VDub");
+                if (tools.Length > 0)
+                    foreach (Process p in tools)
                     {
                         try { p.Kill(); } catch { }
                     }
 
-                audiohost = System.Diagnostics.Process.GetProcessesByName("EasyXviD-MP4Box");
-                if (audiohost.Length > 0)
-                    foreach (Process p in audiohost)
+                tools = System.Diagnostics.Process.GetProcessesByName("EasyXviD-MP4Box");
+                if (tools.Length > 0)
+                    foreach (Process p in tools)
                     {
                         try { p.Kill(); } catch { }
                     }
@@ -611,14 +611,14 @@ namespace EasyXviD
 
         public void encode()
         {
-            Process[] temp = System.Diagnostics.Process.GetProcessesByName("EasyXviD");
+            Process[] processes = System.Diagnostics.Process.GetProcessesByName("EasyXviD");
 
             if (chk_lowpriority.CheckState == System.Windows.Forms.CheckState.Checked)
-                temp[0].PriorityClass = ProcessPriorityClass.BelowNormal;
+                processes[0].PriorityClass = ProcessPriorityClass.BelowNormal;
             else
-                temp[0].PriorityClass = ProcessPriorityClass.Normal;
+                processes[0].PriorityClass = ProcessPriorityClass.Normal;
 
-            if (m == 1)
+            if (step == 1)
             {
                 Thread VideoEncThr = new Thread(videoenc);
                 VideoEncThr.IsBackground = true;
@@ -629,10 +629,10 @@ namespace EasyXviD
             {
                 this.bt_encode.Text = "Resume";
                 encodeNowToolStripMenuItem.Text = "Resume";
-                Process[] audiohost = System.Diagnostics.Process.GetProcessesByName("AudioHost");
-                if (audiohost.Length > 0)
+                Process[] tools = System.Diagnostics.Process.GetProcessesByName("AudioHost");
+                if (tools.Length > 0)
                 {
-                    Process process = audiohost[0];
+                    Process process = tools[0];
                     foreach (ProcessThread entry in process.Threads)
                     {
                         IntPtr pOpenThread = IntPtr.Zero;
@@ -650,10 +650,10 @@ namespace EasyXviD
                         }
                     }
                 }
-                audiohost = System.Diagnostics.Process.GetProcessesByName("EasyXviD-DGIndex");
-                if (audiohost.Length > 0)
+                tools = System.Diagnostics.Process.GetProcessesByName("EasyXviD-DGIndex");
+                if (tools.Length > 0)
                 {
-                    Process process = audiohost[0];
+                    Process process = tools[0];
                     foreach (ProcessThread entry in process.Threads)
                     {
                         IntPtr pOpenThread = IntPtr.Zero;
@@ -671,10 +671,10 @@ namespace EasyXviD
                         }
                     }
                 }
-                audiohost = System.Diagnostics.Process.GetProcessesByName("EasyXviD-RawEnc");
-                if (audiohost.Length > 0)
+                tools = System.Diagnostics.Process.GetProcessesByName("EasyXviD-RawEnc");
+                if (tools.Length > 0)
                 {
-                    Process process = audiohost[0];
+                    Process process = tools[0];
                     foreach (ProcessThread entry in process.Threads)
                     {
                         IntPtr pOpenThread = IntPtr.Zero;
@@ -697,10 +697,10 @@ namespace EasyXviD
             {
                 this.bt_encode.Text = "Pause";
                 encodeNowToolStripMenuItem.Text = "Pause";
-                Process[] audiohost = System.Diagnostics.Process.GetProcessesByName("AudioHost");
-                if (audiohost.Length > 0)
+                Process[] tools = System.Diagnostics.Process.GetProcessesByName("AudioHost");
+                if (tools.Length > 0)
                 {
-                    Process process = audiohost[0];
+                    Process process = tools[0];
                     foreach (ProcessThread entry in process.Threads)
                     {
                         IntPtr pOpenThread = IntPtr.Zero;
@@ -718,10 +718,10 @@ namespace EasyXviD
                         }
                     }
                 }
-                audiohost = System.Diagnostics.Process.GetProcessesByName("EasyXviD-DGIndex");
-                if (audiohost.Length > 0)
+                tools = System.Diagnostics.Process.GetProcessesByName("EasyXviD-DGIndex");
+                if (tools.Length > 0)
                 {
-                    Process process = audiohost[0];
+                    Process process = tools[0];
                     foreach (ProcessThread entry in process.Threads)
                     {
                         IntPtr pOpenThread = IntPtr.Zero;
@@ -739,10 +739,10 @@ namespace EasyXviD
                         }
                     }
                 }
-                audiohost = System.Diagnostics.Process.GetProcessesByName("EasyXviD-RawEnc");
-                if (audiohost.Length > 0)
+                tools = System.Diagnostics.Process.GetProcessesByName("EasyXviD-RawEnc");
+                if (tools.Length > 0)
                 {
-                    Process process = audiohost[0];
+                    Process process = tools[0];
                     foreach (ProcessThread entry in process.Threads)
                     {
                         IntPtr pOpenThread = IntPtr.Zero;
@@ -761,7 +761,7 @@ namespace EasyXviD
                     }
                 }
             }
-            else if (m == 0)
+            else if (step == 0)
             {
                 Thread AudioEncThr = new Thread(AudioEncode);
                 AudioEncThr.IsBackground = true;
@@ -797,7 +797,7 @@ namespace EasyXviD
                     log.Visible = false;
                     bt_addjob.Text = "Add Job";
                     log.Text = "";
-                    m = 0;
+                    step = 0;
                 }
                 catch (System.Exception error)
                 {
@@ -805,9 +805,9 @@ namespace EasyXviD
                 }
                 try
                 {
-                    Thread mg = new Thread(bgthread);
-                    mg.Start();
-                    mg.Join();
+                    Thread bgthreadthr = new Thread(bgthread);
+                    bgthreadthr.Start();
+                    bgthreadthr.Join();
                 }
                 catch
                 {
@@ -841,7 +841,7 @@ namespace EasyXviD
                             log.Text = log.Text + System.DateTime.Now + " - Encoding Audio... \n";
                         progressbar.Value = 0;
                     });
-                    Thread audioprogressthr = new Thread(audioprogess);
+                    Thread audioprogressthr = new Thread(audioprogress);
                     audioprogressthr.IsBackground = true;
                     audioprogressthr.Start();
                     audioprogressthr.Join();
@@ -861,7 +861,7 @@ namespace EasyXviD
                                 log.Text = log.Text + "\n" + System.DateTime.Now + " - Audio Encoding Completed.";
                             }
                         });
-                        m = 1;
+                        step = 1;
                         encode();
                     }
                     catch
@@ -882,7 +882,7 @@ namespace EasyXviD
             }
         }
 
-        public void audioprogess()
+        public void audioprogress()
         {
             try
             {

@@ -14,7 +14,7 @@ namespace EasyXviD
         string ifile = "", vavs = "", aavs = "", ac3file = "", percent = "", source_type = "", qmatrix = "";
         string[] vcmd2p = new string[2];
         string[] acodec = new string[32];
-        int index, m, cancelled, traym, audaca, audfind, avstemplate, numberofaudios, source_abitrate, source_height, source_width;
+        int index, step, cancelled, traym, audiotype, audfind, avstemplate, numberofaudios, source_abitrate, source_height, source_width;
         float framerate, aspectratio;
         ulong framecount;
         bool mux = true, auto2p;
