@@ -292,7 +292,7 @@ namespace EasyXviD
 					fps = 23.976f;
 				}
 				vtf = (ulong)((Convert.ToDouble((len)) / 1000) * fps);
-				double tfsec = (float)vtf / fps;
+				double tfsec = vtf / fps;
 				double ep1out = 0;
 				double ep2out = 0;
 				double avpout = fps * tfsec * 16 / 1024;

@@ -524,9 +524,7 @@ namespace EasyXviD
                     txt_width.Value = source_width;
                 }
 
-                object abc = new object();
-                EventArgs abc2 = new EventArgs();
-                txt_width_ValueChanged(abc, abc2);
+                txt_width_ValueChanged(this, EventArgs.Empty);
                 encodeNowToolStripMenuItem.Enabled = true;
 
             }
